@@ -1,0 +1,22 @@
+namespace GoogleMobileAds.Api {
+    
+    /// <summary>
+    /// Indicates a user's gender.
+    /// </summary>
+    public enum Gender {
+        /// <summary>
+        /// Unknown gender.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// Male gender.
+        /// </summary>
+        Male,
+
+        /// <summary>
+        /// Female gender.
+        /// </summary>
+        Female
+    }
+}
