@@ -1,12 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// The mouse handler is empty, so a press on this object has no effect.
+/// A press mutes the music that plays from the main camera's AudioSource; the next press unmutes it.
 /// </summary>
 public class MusicOnOff : MonoBehaviour
 {
     public GameObject maincamera;
     void OnMouseDown()
     {
+        maincamera.GetComponent<AudioSource>().mute = !maincamera.GetComponent<AudioSource>().mute;
     }
 }

@@ -81,6 +81,9 @@ public static class Program
         var rect = target.GetComponent<RectTransform>();
         if (rect != null)
             shown += $", offsets ({rect.offsetMin.x}, {rect.offsetMin.y}) ({rect.offsetMax.x}, {rect.offsetMax.y})";
+        var music = target.GetComponent<AudioSource>();
+        if (music != null)
+            shown += music.mute ? ", music muted" : ", music playing";
         var q = target.transform.rotation;
         float z = MathF.Atan2(2 * (q.w * q.z + q.x * q.y), 1 - 2 * (q.y * q.y + q.z * q.z)) * 180 / MathF.PI;
         return shown + $", rotation z {Math.Round((z + 360) % 360, 1)}";

@@ -100,7 +100,9 @@ public static class Scene
         PlayerLoop.Bind(Add<SaveScript>("SaveButton"));
         PlayerLoop.Bind(Add<LoadScript>("LoadButton"));
         Add<DeleteSave>("DeleteSave");
-        Add<MusicOnOff>("Music").maincamera = new GameObject("Main Camera");
+        var music = Add<MusicOnOff>("Music");
+        music.maincamera = new GameObject("Main Camera");
+        music.maincamera.AddComponent<AudioSource>();
 
         var buyColour = Add<NewLockedScript>("BuyCS1");
         buyColour.Locked = PlayerLoop.Named("LockedCS1");

@@ -102,4 +102,9 @@ namespace UnityEngine
         public Color color = new Color(1, 1, 1, 1);
         public float intensity = 1;
     }
+
+    public class AudioSource : Behaviour
+    {
+        public bool mute;
+    }
 }
