@@ -68,10 +68,8 @@ public class MoveButton : MonoBehaviour
         // если мы еще не доехали, то едем наверх
         if (rec.offsetMin.y != checkPos)
         {
-            // Adding a vector built from offsetMin.x also doubles x every frame, so the horizontal
-            // offset only stays put when it is 0.
-            rec.offsetMin += new Vector2(rec.offsetMin.x, speed);
-            rec.offsetMax += new Vector2(rec.offsetMax.x, speed);
+            rec.offsetMin += new Vector2(0, speed);
+            rec.offsetMax += new Vector2(0, speed);
         }
     }
 }
