@@ -28,7 +28,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float time { get; internal set; }
-        public static float deltaTime { get; internal set; } = 1f / 60;
+        public static float deltaTime { get; } = 1f / 60;
     }
 
     public static class Screen
