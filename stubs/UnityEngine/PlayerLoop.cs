@@ -52,7 +52,8 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame: the touches and a press or release on an object are what input reports in it;
-        /// Start where it is due, then OnMouseDown and OnMouseUp, Update and the coroutines due; then time moves on 1/60 s.
+        /// Start where it is due, then OnMouseDown and OnMouseUp, Update and the coroutines due; then
+        /// time moves on 1/60 s.
         /// </summary>
         public static void Frame(Touch[] touches = null, GameObject press = null, GameObject release = null)
         {
