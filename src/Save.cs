@@ -73,6 +73,9 @@ public class SaveScript : MonoBehaviour
             {
                 Coin.text = System.Convert.ToString(System.Convert.ToInt32(Coin.text) - System.Convert.ToInt32(Prise.text));
                 Locked.SetActive(false);
+                NewLockedScript.SetBoolFlag(Locked.name);
+                PlayerPrefs.SetString("Coin", Coin.text);
+                PlayerPrefs.Save();
             }
         }
     }

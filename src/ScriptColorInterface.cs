@@ -165,8 +165,9 @@ public class ScriptColorInterface : MonoBehaviour
         LockedCS3.color = ColorSpin;
         LockedCS4.color = ColorSpin;
         LockedCS5.color = ColorSpin;
-        // LockedCS6 and LockedCI6 are not recoloured here, nor are the upgrade price, level and
-        // separator fields declared above; they keep their previous colour.
+        LockedCS6.color = ColorSpin;
+        // The upgrade price, level and separator fields declared above are not recoloured here;
+        // they keep their previous colour.
         LockedCS7.color = ColorSpin;
         LockedCS8.color = ColorSpin;
         LockedCS9.color = ColorSpin;
@@ -178,6 +179,7 @@ public class ScriptColorInterface : MonoBehaviour
         LockedCI3.color = ColorSpin;
         LockedCI4.color = ColorSpin;
         LockedCI5.color = ColorSpin;
+        LockedCI6.color = ColorSpin;
         LockedCI7.color = ColorSpin;
         LockedCI8.color = ColorSpin;
         LockedCI9.color = ColorSpin;

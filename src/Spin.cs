@@ -103,6 +103,7 @@ public class Spin : MonoBehaviour {
         LockedCS3.SetActive(GetBoolFlag(LockedCS3.name));
         LockedCS4.SetActive(GetBoolFlag(LockedCS4.name));
         LockedCS5.SetActive(GetBoolFlag(LockedCS5.name));
+        LockedCS6.SetActive(GetBoolFlag(LockedCS6.name));
         LockedCS7.SetActive(GetBoolFlag(LockedCS7.name));
         LockedCS8.SetActive(GetBoolFlag(LockedCS8.name));
         LockedCS9.SetActive(GetBoolFlag(LockedCS9.name));
@@ -115,6 +116,7 @@ public class Spin : MonoBehaviour {
         LockedCI3.SetActive(GetBoolFlag(LockedCI3.name));
         LockedCI4.SetActive(GetBoolFlag(LockedCI4.name));
         LockedCI5.SetActive(GetBoolFlag(LockedCI5.name));
+        LockedCI6.SetActive(GetBoolFlag(LockedCI6.name));
         LockedCI7.SetActive(GetBoolFlag(LockedCI7.name));
         LockedCI8.SetActive(GetBoolFlag(LockedCI8.name));
         LockedCI9.SetActive(GetBoolFlag(LockedCI9.name));

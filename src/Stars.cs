@@ -114,6 +114,7 @@ public class ShowPanel : MonoBehaviour
         speedometr.gameObject.SetActive(true);
         spinner.gameObject.SetActive(true);
         exitbutton.gameObject.SetActive(false);
+        swipe.gameObject.SetActive(true);
         swipeText.gameObject.SetActive(true);
         swipeAmount.gameObject.SetActive(true);
     }

@@ -41,7 +41,7 @@ public class MenuTests
         Game.Play("tap ExitButton");
         foreach (var name in new[] { "SettingsPanel", "panel2", "panel3", "panel4", "panel5", "ExitButton" })
             Assert.False(Active(name));
-        foreach (var name in new[] { "statBar", "speedometr", "Spinner", "swipeText", "swipeAmount" })
+        foreach (var name in new[] { "statBar", "speedometr", "Spinner", "swipe", "swipeText", "swipeAmount" })
             Assert.True(Active(name));
     }
 

@@ -20,11 +20,14 @@ public class ShopTests
     }
 
     [Fact]
-    public void BuyWithOneTap_PaysAndUnlocksOnlyWithEnoughCoins()
+    public void BuyWithOneTap_PaysSavesAndUnlocksOnlyWithEnoughCoins()
     {
         Game.Start();
         Game.Text("Coin").text = "120";
         Game.Play("tap BuyCI1");
+        Assert.Equal("70", Game.Text("Coin").text);
+        Assert.False(Game.Object("LockedCI1").activeSelf);
+        Scene.Load();
         Assert.Equal("70", Game.Text("Coin").text);
         Assert.False(Game.Object("LockedCI1").activeSelf);
 
@@ -52,6 +55,13 @@ public class ShopTests
         Scene.Load();
         Assert.Equal("70", Game.Text("Coin").text);
         Assert.False(Game.Object("LockedCS1").activeSelf);
+
+        // Items 6 are bought the same way, under their own flags.
+        NewLockedScript.SetBoolFlag("LockedCS6");
+        NewLockedScript.SetBoolFlag("LockedCI6");
+        Scene.Load();
+        Assert.False(Game.Object("LockedCS6").activeSelf);
+        Assert.False(Game.Object("LockedCI6").activeSelf);
     }
 
     [Fact]
