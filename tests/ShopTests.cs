@@ -56,7 +56,7 @@ public class ShopTests
         Assert.Equal("70", Game.Text("Coin").text);
         Assert.False(Game.Object("LockedCS1").activeSelf);
 
-        // Items 6 are bought the same way, under their own flags.
+        // The flags a double-tap purchase writes for items 6 are loaded too.
         NewLockedScript.SetBoolFlag("LockedCS6");
         NewLockedScript.SetBoolFlag("LockedCI6");
         Scene.Load();
