@@ -36,11 +36,11 @@ public class Spin : MonoBehaviour {
     int speed;
     float obl;
     string timepoint;
-    int SwiwGrad, SwiwPoint;
+    int SpinGrad, SpinPoint;
     bool SaveOff;
     int UseLanguage;
     GameObject English;
-    Text SpeedText, Coin, SpiwText, SpiwMnoj;
+    Text SpeedText, Coin, SpinText, SpinMnoj;
     public Text Settings, Advance, SpinnerColor, ColorInterface, DeleteSaveText, Tip, SwipeText, SPIN, ClickStart;
     public Text DescriptionSpeed, DescriptionCrit, DescriptionSwipe, DescriptionFriction;
    
@@ -71,8 +71,8 @@ public class Spin : MonoBehaviour {
         dragDistance = Screen.height * 20 / 100; //dragDistance is 20% height of the screen
         Coin = GameObject.Find("Coin").GetComponent<Text>();
         SpeedText = GameObject.Find("Speed").GetComponent<Text>();
-        SpiwText = GameObject.Find("SPIN: (1)").GetComponent<Text>();
-        SpiwMnoj = GameObject.Find("X (1)").GetComponent<Text>();
+        SpinText = GameObject.Find("SPIN: (1)").GetComponent<Text>();
+        SpinMnoj = GameObject.Find("X (1)").GetComponent<Text>();
 
         if (PlayerPrefs.HasKey("Coin"))
         {
@@ -353,10 +353,10 @@ public class Spin : MonoBehaviour {
         {
             // Integer math. For example, speed 3 gives 18000/360 = 50.
             SpeedText.text = Convert.ToString(Mathf.Abs((speed * 6000) / 360));
-            SwiwGrad += Mathf.Abs(speed);
+            SpinGrad += Mathf.Abs(speed);
             // One revolution counts once 360 degrees have accumulated. The counter resets to 0, so
             // any overshoot past 360 is dropped.
-            if (SwiwGrad > 359)
+            if (SpinGrad > 359)
             {
                 // critValue caps boosts at 5 per series. It refills only when speed reaches 0.
                 if (critValue != 0)
@@ -384,8 +384,8 @@ public class Spin : MonoBehaviour {
                 // Each revolution pays 5 times the multiplier. The total must stay within Int32,
                 // or Convert.ToInt32 throws.
                 Coin.text = Convert.ToString(Convert.ToInt32(Coin.text) + (1 * 5) * Mnoj);
-                SwiwGrad = 0;
-                SwiwPoint += 1;
+                SpinGrad = 0;
+                SpinPoint += 1;
                 Xbar.size += 0.01f;
                 // The bar grows 0.01 per revolution, so it passes 0.99 after roughly 100
                 // revolutions. Float rounding can shift that count by one.
@@ -394,10 +394,10 @@ public class Spin : MonoBehaviour {
                     Xbar.size = 0;
                     // Mnoj += 1 is evaluated before conversion, so the label shows the raised
                     // multiplier.
-                    SpiwMnoj.text = Convert.ToString(Mnoj += 1);
+                    SpinMnoj.text = Convert.ToString(Mnoj += 1);
                 }
             }
-            SpiwText.text = Convert.ToString(SwiwPoint);
+            SpinText.text = Convert.ToString(SpinPoint);
         }
         else
         {
@@ -405,10 +405,10 @@ public class Spin : MonoBehaviour {
             // resets the multiplier, revolution count and boost budget for the next series.
             SwipeMetr.text = CurrectSkillEffect0.text;
             SpeedText.text = "0";
-            SpiwMnoj.text = "1";
+            SpinMnoj.text = "1";
             Xbar.size = 0;
             Mnoj = 1;
-            SwiwPoint = 0;
+            SpinPoint = 0;
             critValue = 5;
             // SaveOff ensures the stop-time save happens once per series rather than every idle
             // frame.
