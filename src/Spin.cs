@@ -34,7 +34,7 @@ public class Spin : MonoBehaviour {
     public GameObject SwipeAnim;
 
     int speed;
-    float obl;
+    float frictionFrames;
     string timepoint;
     int SpinGrad, SpinPoint;
     bool SaveOff;
@@ -240,11 +240,11 @@ public class Spin : MonoBehaviour {
         // speed is in degrees per frame around Z, so spin rate depends on frame rate. Its sign
         // gives the direction.
         transform.Rotate(0, 0, speed);
-        obl++;
+        frictionFrames++;
         // Friction moves speed one step toward zero every threshold+1 frames, where the threshold
         // is 100 minus ten times the skill 1 effect. For example, effect 3 gives one step every 71
         // frames.
-        if (obl > 100-((Convert.ToInt32(CurrectSkillEffect1.text)) * 10))
+        if (frictionFrames > 100-((Convert.ToInt32(CurrectSkillEffect1.text)) * 10))
         {
             if (speed < 0)
             {
@@ -254,7 +254,7 @@ public class Spin : MonoBehaviour {
             {
                 speed--;
             }
-            obl = 0;
+            frictionFrames = 0;
         }
 
 
