@@ -108,7 +108,7 @@ public class Spin : MonoBehaviour {
         LockedCS8.SetActive(GetBoolFlag(LockedCS8.name));
         LockedCS9.SetActive(GetBoolFlag(LockedCS9.name));
         LockedCS10.SetActive(GetBoolFlag(LockedCS10.name));
-        LockedCS11.SetActive(GetBoolFlag(LockedCS11.name));;
+        LockedCS11.SetActive(GetBoolFlag(LockedCS11.name));
 
         LockedCI0.SetActive(GetBoolFlag(LockedCI0.name));
         LockedCI1.SetActive(GetBoolFlag(LockedCI1.name));
