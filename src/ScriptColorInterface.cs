@@ -130,6 +130,8 @@ public class ScriptColorInterface : MonoBehaviour
     }
     public void OnMouseDown()
     {
+        // The upgrade price, level and separator fields declared above are not recoloured here;
+        // they keep their previous colour.
         Speed.color = ColorSpin;
         SpeedIcon.color = ColorSpin;
         SpeedText.color = ColorSpin;
@@ -166,8 +168,6 @@ public class ScriptColorInterface : MonoBehaviour
         LockedCS4.color = ColorSpin;
         LockedCS5.color = ColorSpin;
         LockedCS6.color = ColorSpin;
-        // The upgrade price, level and separator fields declared above are not recoloured here;
-        // they keep their previous colour.
         LockedCS7.color = ColorSpin;
         LockedCS8.color = ColorSpin;
         LockedCS9.color = ColorSpin;
